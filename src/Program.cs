@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace tilesetchecker {
+    class Program {
+        static void Main(string[] args) {
+            var path = Assembly.GetExecutingAssembly().Location;
+            var cwd = path.Substring(0, path.LastIndexOf("\\"));
+            var di = new System.IO.DirectoryInfo(cwd);
+
+            Console.Write("Select a tileset id: ");
+
+            var line = Console.ReadLine();
+
+            // Input that is not a number makes int.Parse throw.
+            var desiredTilesetID = int.Parse(line);
+
+            var files = di.GetFiles("*.dat");
+
+            foreach (var file in files) {
+                using (Stream fs =
+                    new FileStream(file.FullName, FileMode.Open, FileAccess.Read)) {
+                    fs.Position = 9;
+
+                    byte tilesetID;
+
+                    // At end of stream ReadByte returns -1, which the cast turns into 255, so
+                    // files of nine bytes or fewer match id 255.
+                    tilesetID = (byte)fs.ReadByte();
+
+                    // An id outside 0 to 255 never matches any file.
+                    if (tilesetID == desiredTilesetID) {
+                        string[] blah = file.FullName.Split('\\');
+
+                        Console.WriteLine(string.Format("\t{0}", blah[blah.Length - 1]));
+                    }
+                }
+            }
+
+            Console.WriteLine("Finished. Press return to continue...");
+            Console.ReadLine();
+        }
+    }
+}
