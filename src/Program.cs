@@ -6,7 +6,7 @@ namespace tilesetchecker {
     class Program {
         static void Main(string[] args) {
             var path = Assembly.GetExecutingAssembly().Location;
-            var cwd = path.Substring(0, path.LastIndexOf("\\"));
+            var cwd = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
             var di = new System.IO.DirectoryInfo(cwd);
 
             Console.Write("Select a tileset id: ");
@@ -26,12 +26,13 @@ namespace tilesetchecker {
                     byte tilesetID;
 
                     // At end of stream ReadByte returns -1, which the cast turns into 255, so
-                    // files of nine bytes or fewer match id 255.
+                    // files of nine bytes or fewer are skipped.
+                    if (fs.Length <= 9) continue;
                     tilesetID = (byte)fs.ReadByte();
 
                     // An id outside 0 to 255 never matches any file.
                     if (tilesetID == desiredTilesetID) {
-                        string[] blah = file.FullName.Split('\\');
+                        string[] blah = file.FullName.Split(Path.DirectorySeparatorChar);
 
                         Console.WriteLine(string.Format("\t{0}", blah[blah.Length - 1]));
                     }
