@@ -14,6 +14,10 @@ namespace tilesetchecker {
             var line = Console.ReadLine();
 
             // Input that is not a number makes int.Parse throw.
+            while (line != null && !int.TryParse(line, out _)) {
+                Console.Write("Select a tileset id: ");
+                line = Console.ReadLine();
+            }
             var desiredTilesetID = int.Parse(line);
 
             var files = di.GetFiles("*.dat");

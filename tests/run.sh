@@ -15,5 +15,6 @@ f e.dat '\377'; printf ab > "$d/s.dat"
 check 7 'a.dat b.dat'
 check 255 e.dat
 check 256 ''
+check $'abc\n\n7' 'a.dat b.dat'
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
