@@ -36,9 +36,9 @@ namespace tilesetchecker {
 
                     // An id outside 0 to 255 never matches any file.
                     if (tilesetID == desiredTilesetID) {
-                        string[] blah = file.FullName.Split(Path.DirectorySeparatorChar);
+                        string[] pathParts = file.FullName.Split(Path.DirectorySeparatorChar);
 
-                        Console.WriteLine(string.Format("\t{0}", blah[blah.Length - 1]));
+                        Console.WriteLine(string.Format("\t{0}", pathParts[pathParts.Length - 1]));
                     }
                 }
             }
