@@ -6,8 +6,8 @@ namespace tilesetchecker {
     class Program {
         static void Main(string[] args) {
             var path = Assembly.GetExecutingAssembly().Location;
-            var cwd = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
-            var di = new System.IO.DirectoryInfo(cwd);
+            var programDir = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+            var di = new System.IO.DirectoryInfo(programDir);
 
             Console.Write("Select a tileset id: ");
 
